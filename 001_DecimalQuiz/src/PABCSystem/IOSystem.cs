@@ -1,0 +1,59 @@
+namespace PABCSystem
+{
+	using System;
+	using System.Numerics;
+	
+	#pragma warning disable 1591
+	
+	/// <summary>
+	/// Each read overload stores the parsed value in its ref argument. Implementing write(void*)
+	/// requires compiling with unsafe code enabled.
+	/// </summary>
+	public interface IOSystem
+	{
+		int peek();
+		
+		char read_symbol();
+		
+		void read(ref int x);
+		
+		void read(ref double x);
+		
+		void read(ref char x);
+		
+		void read(ref string x);
+		
+		void read(ref byte x);
+		
+		void read(ref sbyte x);
+		
+		void read(ref short x);
+		
+		void read(ref ushort x);
+		
+		void read(ref uint x);
+		
+		void read(ref long x);
+		
+		void read(ref ulong x);
+		
+		void read(ref float x);
+		
+		void read(ref bool x);
+		
+		void read(ref System.Numerics.BigInteger x);
+		
+		void readln();
+		
+		string ReadLine();
+		
+		string ReadLexem();
+		
+		void write(Object obj);
+		
+		unsafe void write(void* p);
+		
+		void writeln();
+	}
+	
+}

@@ -1,0 +1,18 @@
+namespace mnojestva
+{
+    public class Program
+    {
+        /// <summary>
+        /// Windows Forms needs a single-threaded apartment on the main thread.
+        /// </summary>
+        [System.STAThreadAttribute()]
+        public static void Main()
+        {
+            tt.tt.eo();
+            tt.tt.ep();
+            tt.tt.em();
+            GraphABC_implementation______.GraphABC_implementation______.ek();
+            PABCSystem_implementation______.PABCSystem_implementation______.ef();
+        }
+    }
+}
