@@ -18,65 +18,81 @@ namespace DecimalQuiz
         public static int ScratchF;
         public static int ball;
         public static int schet;
-        public static int PositionX;
-        public static int PositionY;
-        public static int PositionZ;
-        public static int IndexJ;
+        public static int x;
+        public static int y;
+        public static int z;
+        public static int j;
         public static int IndexK;
-        public static int IndexI1;
+        public static int ii1;
         public static int key_old;
         public static int MenuSelection;
         public static int max;
-        public static int SelfFlag;
-        public static int TempTime1;
+        public static int sam;
+        public static int t1;
         public static int EscapeValue;
         public static int SecondaryCode;
         public static int cluch;
-        public static int ProblemNumber;
+        public static int nom_pr;
         public static int MouseButtonMode;
         public static int MouseX;
         public static int MouseY;
-        public static int WindowCenterX;
-        public static int WindowCenterY;
+        public static int xsrwindow;
+        public static int ysrwindow;
         public static int flag1;
         public static int err;
-        public static double RealX1;
+        public static double x1;
         public static double RealX2;
-        public static double RealY1;
+        public static double y1;
         public static double RealY2;
-        public static double RealZ1;
-        public static double RealZ2;
-        public static string PrintLine1;
-        public static string PrintLine2;
-        public static string PrintLine3;
-        public static string PrintLine4;
-        public static string PrintLine5;
-        public static string PrintLine6;
-        public static string PrintLine7;
+        public static double z1;
+        public static double z2;
+        public static string pr1;
+        public static string pr2;
+        public static string pr3;
+        public static string pr4;
+        public static string pr5;
+        public static string pr6;
+        public static string pr7;
         public static string Output;
-        public static string Grade;
+        public static string otmetka;
         public static string StringX2;
-        public static string StringY;
+        public static string sy;
         public static string StringZ;
         public static string StringX12;
         public static string StringX22;
-        public static string StringY1;
+        public static string sy1;
         public static string StringY2;
-        public static string StringZ1;
+        public static string sz1;
         public static string StringZ22;
-        public static string StringX;
+        public static string sx;
         public static string stry;
-        public static string StringZ2;
-        public static string StringX1;
-        public static string Sign;
-        public static string ExpectedSign;
+        public static string strz2;
+        public static string sx1;
+        public static string zn;
+        public static string z_zn;
         public static string prim;
-        public static string Buffer;
+        public static string cc;
+        public static string strx;
+        public static string strx1;
+        public static OneBasedStringArray tema;
+        public static OneBasedStringArray prim1;
+        public static ZeroBasedDoubleArray otm;
         public static PABCSystem.Text FileHandle;
         public static char LastChar;
         public static GraphABC.Picture Pict3;
         public static byte flag;
         public static double sum;
+        // RunQuiz reads these globals under their short names.
+        public static char ch { get { return LastChar; } set { LastChar = value; } }
+        public static int mx { get { return MouseX; } set { MouseX = value; } }
+        public static int my { get { return MouseY; } set { MouseY = value; } }
+        public static int men { get { return MenuSelection; } set { MenuSelection = value; } }
+        public static int mmd { get { return MouseButtonMode; } set { MouseButtonMode = value; } }
+        public static int ii { get { return EscapeValue; } set { EscapeValue = value; } }
+        public static int k { get { return IndexK; } set { IndexK = value; } }
+        public static void oknogl() { InitWindow(); }
+        public static void nul() { ClearAnswerArray(); }
+        public static void rez(int n) { ShowResults(n); }
         public static bool ErrorFlag;public static void MouseDown(int x1, int y1, int mb)
 {
     MoveTo(x1,y1);
@@ -252,6 +268,7 @@ namespace DecimalQuiz
                 Str(Round(otm.NullBasedArray[j - 0] * 10) / 10.0, ref Output);
                 FillRoundRect(660, i * 40, 720, 30 + i * 40, 10, 10);
                 TextOut(670, 4 + i * 40, Output);
+                sum += otm.NullBasedArray[j - 0];
                 LastChar = Chr(249);
                 Font().Size = 13;
                 Font().Style = GraphABC.FontStyleType.fsBold;

@@ -24,10 +24,10 @@ namespace DecimalQuiz
 				global::PABCSystem.PABCSystem.IsConsoleApplication = false;
 				global::PABCSystem.PABCSystem.__CONFIG__.Add("locale", "ru");
 				global::PABCSystem.PABCSystem.__CONFIG__.Add("full_locale", "ru-RU");
-				PABCSystem_implementation______.PABCSystem_implementation______.dw();
-				PABCExtensions_implementation______.PABCExtensions_implementation______.dz();
-				GraphABCHelper_implementation______.GraphABCHelper_implementation______.ea();
-				GraphABC_implementation______.GraphABC_implementation______.eb();
+				PABCSystem_implementation______.PABCSystem_implementation______.EnsureInitialized();
+				PABCExtensions_implementation______.PABCExtensions_implementation______.EnsureInitialized();
+				GraphABCHelper_implementation______.GraphABCHelper_implementation______.EnsureInitialized();
+				GraphABC_implementation______.GraphABC_implementation______.EnsureInitialized();
 			}
 		}
 		
@@ -38,39 +38,39 @@ namespace DecimalQuiz
 		/// </summary>
 		public static void ResetGlobals()
 		{
-			Quiz.PrintLine1 = "";
-			Quiz.PrintLine2 = "";
-			Quiz.PrintLine3 = "";
-			Quiz.PrintLine4 = "";
-			Quiz.PrintLine5 = "";
-			Quiz.PrintLine6 = "";
-			Quiz.PrintLine7 = "";
+			Quiz.pr1 = "";
+			Quiz.pr2 = "";
+			Quiz.pr3 = "";
+			Quiz.pr4 = "";
+			Quiz.pr5 = "";
+			Quiz.pr6 = "";
+			Quiz.pr7 = "";
 			Quiz.Output = "";
-			Quiz.Grade = "";
+			Quiz.otmetka = "";
 			Quiz.StringX2 = "";
-			Quiz.StringY = "";
+			Quiz.sy = "";
 			Quiz.StringZ = "";
 			Quiz.StringX12 = "";
 			Quiz.StringX22 = "";
-			Quiz.StringY1 = "";
+			Quiz.sy1 = "";
 			Quiz.StringY2 = "";
-			Quiz.StringZ1 = "";
+			Quiz.sz1 = "";
 			Quiz.StringZ22 = "";
-			Quiz.StringX = "";
+			Quiz.sx = "";
 			Quiz.stry = "";
-			Quiz.StringZ2 = "";
-			Quiz.StringX1 = "";
-			Quiz.Sign = "";
-			Quiz.ExpectedSign = "";
+			Quiz.strz2 = "";
+			Quiz.sx1 = "";
+			Quiz.zn = "";
+			Quiz.z_zn = "";
 			Quiz.prim = "";
-			Quiz.Buffer = "";
+			Quiz.cc = "";
 			// FileHandle is passed by reference so the runtime can set up the handle in place.
 			global::PABCSystem.PABCSystem.TextFileInit(ref FileHandle);
 			// The object cast compares references and bypasses the overloaded ==, which reads both
 			// operands' arrays and would fail on null.
 			if ((object)tema == null) tema = new OneBasedStringArray();
-			if ((object)prim1 == null) prim1 = new ZeroBasedDoubleArray();
-			if ((object)otm == null) otm = new OneBasedStringBuffer();
+			if ((object)prim1 == null) prim1 = new OneBasedStringArray();
+			if ((object)otm == null) otm = new ZeroBasedDoubleArray();
 		}
 
 		
