@@ -8,9 +8,9 @@ namespace mnojestva
         [System.STAThreadAttribute()]
         public static void Main()
         {
-            tt.tt.eo();
-            tt.tt.ep();
-            tt.tt.em();
+            DecimalQuiz.Quiz.InitializeOnce();
+            DecimalQuiz.Quiz.ResetGlobals();
+            DecimalQuiz.Quiz.RunQuiz();
             GraphABC_implementation______.GraphABC_implementation______.ek();
             PABCSystem_implementation______.PABCSystem_implementation______.ef();
         }
