@@ -149,12 +149,13 @@ namespace GraphABC
 		/// <summary>Draws the text at the output position in the current font, and moves past it.</summary>
 		public void write(object obj)
 		{
+			string text = obj.ToString();
 			GraphABC.Paint(g =>
 			{
 				using (var font = GraphABC.CurrentFont()) using (var brush = new SolidBrush(GraphABC.Font().Color))
 				{
-					g.DrawString(obj.ToString(), font, brush, cursor);
-					cursor.X += (int)g.MeasureString(obj.ToString(), font).Width;
+					g.DrawString(text, font, brush, cursor);
+					cursor.X += (int)g.MeasureString(text, font).Width;
 				}
 			});
 		}
