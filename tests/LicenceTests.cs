@@ -35,7 +35,7 @@ namespace QuizTests
                 var licence = new Thread(Quiz.zebra) { IsBackground = true };
                 licence.Start();
                 TypeIntoWindow("12345\r");
-                Runtime.WaitUntil(() => File.Exists(Path.Combine(folder, "mat.key")) && Stored(folder) == "12345");
+                Runtime.WaitUntil(() => Stored(folder) == "12345");
                 // "ФАЙЛ СОЗДАН" stays 2 s, then the licence screen reads a key again.
                 Assert.False(licence.Join(4000));
             }

@@ -7,14 +7,16 @@ namespace QuizTests
     {
         public RationalNumbersTests() { Runtime.Start(); }
 
+        static void Type(string keys) { Runtime.Type(() => GraphicalTextInput.KeyChar, c => GraphicalTextInput.KeyChar = c, keys); }
+
         [Fact]
         public void AnswerInputMapsLettersTurnsPeriodsToCommasAndNeedsTextBeforeEnter()
         {
             GraphicalTextInput.KeyChar = Runtime.Consumed;
             var answer = Runtime.Run(() => GraphicalTextInput.vvod_otvet1(""));
-            Runtime.Type(() => GraphicalTextInput.KeyChar, c => GraphicalTextInput.KeyChar = c, "\r");
+            Type("\r");
             Assert.False(answer.IsCompleted);
-            Runtime.Type(() => GraphicalTextInput.KeyChar, c => GraphicalTextInput.KeyChar = c, "z1.5a\b\r");
+            Type("z1.5a\b\r");
             Assert.True(answer.Wait(10000));
             Assert.Equal("∞1,5", answer.Result);
         }
