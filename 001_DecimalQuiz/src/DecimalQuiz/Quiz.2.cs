@@ -684,7 +684,7 @@ one:
             {
              do
              {
-              flag=0;
+              flag=1;
               // Random(6) yields 0..5, so x is a four-digit integer (1000–9999) divided by 1 up to
               // 100000. For example, 4567 divided by 100 is 45.67.
               x1=PABCSystem.PABCSystem.Power(10d,PABCSystem.PABCSystem.Random(7-1));
@@ -704,10 +704,10 @@ one:
               // answer against.
               z1=x1+y1;
               PABCSystem.PABCSystem.Str(z1,ref z_zn);
-              // flag becomes 1 when prim differs from a stored task, and the do-loop repeats while
-              // flag is 0. The first pass compares with prim1[j-1], the slot about to be filled.
+              // flag falls to 0 when prim equals a task already asked in this run, and the do-loop
+              // then draws a new one. prim1[j-1], the slot about to be filled, is still empty.
               for (int i1=1   , loopto = j; i1<=loopto; i1++)
-                  if (prim!=prim1.NullBasedArray[i1-1]) flag=1;
+                  if (prim==prim1.NullBasedArray[i1-1]) flag=0;
              } while (!(flag==1));
 
              prim1.NullBasedArray[j-1]=PABCSystem.PABCSystem.ClipShortString(prim,80);
@@ -870,7 +870,7 @@ two:
             {
              do
              {
-              flag=0;
+              flag=1;
               x1=PABCSystem.PABCSystem.Power(10d,PABCSystem.PABCSystem.Random(7-1));
               y1=PABCSystem.PABCSystem.Power(10d,(PABCSystem.PABCSystem.Random(7-1))+1);
               x1=(double)PABCSystem.PABCSystem.Random(1000,10000)/x1;
@@ -888,7 +888,7 @@ two:
              // than 10 characters, and the subtrahend shows a comma. Otherwise new numbers are
              // drawn.
              for (int i1=1   , loopto = j; i1<=loopto; i1++)
-             if (((prim!=prim1.NullBasedArray[i1-1])&&(x1-y1>0))&&(PABCSystem.PABCSystem.Length(z_zn)<10)&&(PABCSystem.PABCSystem.Pos(",",stry,1)!=0)) flag=1;
+             if (!(((prim!=prim1.NullBasedArray[i1-1])&&(x1-y1>0))&&(PABCSystem.PABCSystem.Length(z_zn)<10)&&(PABCSystem.PABCSystem.Pos(",",stry,1)!=0))) flag=0;
              } while (!(flag==1));
              prim1.NullBasedArray[j-1]=PABCSystem.PABCSystem.ClipShortString(prim,80);
              j=j+1;
@@ -1116,7 +1116,7 @@ tri:
             {
              do
              {
-              flag=0;
+              flag=1;
               // x is a five-digit integer divided by 10 to 10000, and y is 10, 100, 1000 or 10000.
               // For example, 34567 divided by 100 gives 345.67.
               x1=PABCSystem.PABCSystem.Power(10d,(PABCSystem.PABCSystem.Random(4))+1);
@@ -1137,7 +1137,7 @@ tri:
               // A task is kept only if x shows a comma, x > 1, and the product text is at most 10
               // characters. Long results from 0.0001 factors are therefore redrawn.
               for (int i1=1   , loopto = j; i1<=loopto; i1++)
-              if ((prim!=prim1.NullBasedArray[i1-1])&&(PABCSystem.PABCSystem.Pos(",",strx,1)!=0)&&(x1>1)&&(PABCSystem.PABCSystem.Length(z_zn)<=10)) flag=1;
+              if (!((prim!=prim1.NullBasedArray[i1-1])&&(PABCSystem.PABCSystem.Pos(",",strx,1)!=0)&&(x1>1)&&(PABCSystem.PABCSystem.Length(z_zn)<=10))) flag=0;
              } while (!(flag==1));
 
              prim1.NullBasedArray[j-1]=PABCSystem.PABCSystem.ClipShortString(prim,80);
@@ -1291,7 +1291,7 @@ tri:
             {
              do
              {
-              flag=0;
+              flag=1;
               // For division, x is divided by only 10 to 1000. This leaves at least two integer
               // digits, and dividing by 0.0001 still keeps the quotient short enough to pass the
               // length check.
@@ -1308,7 +1308,7 @@ tri:
               z1=x1/y1;
               PABCSystem.PABCSystem.Str(z1,ref z_zn);
               for (int i1=1   , loopto = j; i1<=loopto; i1++)
-              if ((prim!=prim1.NullBasedArray[i1-1])&&(PABCSystem.PABCSystem.Pos(",",strx,1)!=0)&&(x1>1)&&(PABCSystem.PABCSystem.Length(z_zn)<=10)) flag=1;
+              if (!((prim!=prim1.NullBasedArray[i1-1])&&(PABCSystem.PABCSystem.Pos(",",strx,1)!=0)&&(x1>1)&&(PABCSystem.PABCSystem.Length(z_zn)<=10))) flag=0;
              } while (!(flag==1));
 
              prim1.NullBasedArray[j-1]=PABCSystem.PABCSystem.ClipShortString(prim,80);
@@ -1467,7 +1467,7 @@ tri:
               // and leave prim and z_zn for the shared filter below.
               if (PABCSystem.PABCSystem.Random(2)==1)
               {
-               flag=0;
+               flag=1;
 
                // These are the division ranges from topic 6.
                x1=PABCSystem.PABCSystem.Power(10d,(PABCSystem.PABCSystem.Random(3))+1);
@@ -1485,7 +1485,7 @@ tri:
 
               else
               {
-               flag=0;
+               flag=1;
                // These are the multiplication ranges from topic 5.
                x1=PABCSystem.PABCSystem.Power(10d,(PABCSystem.PABCSystem.Random(4))+1);
                y1=PABCSystem.PABCSystem.Power(10d,(PABCSystem.PABCSystem.Random(4))+1);
@@ -1501,7 +1501,7 @@ tri:
                PABCSystem.PABCSystem.Str(z1,ref z_zn);
               }
               for (int i1=1   , loopto = j; i1<=loopto; i1++)
-              if ((prim!=prim1.NullBasedArray[i1-1])&&(PABCSystem.PABCSystem.Pos(",",strx,1)!=0)&&(x1>1)&&(PABCSystem.PABCSystem.Length(z_zn)<=10)) flag=1;
+              if (!((prim!=prim1.NullBasedArray[i1-1])&&(PABCSystem.PABCSystem.Pos(",",strx,1)!=0)&&(x1>1)&&(PABCSystem.PABCSystem.Length(z_zn)<=10))) flag=0;
              } while (!(flag==1));
 
              prim1.NullBasedArray[j-1]=PABCSystem.PABCSystem.ClipShortString(prim,80);
@@ -1655,7 +1655,7 @@ tri:
             {
              do
              {
-              flag=0;
+              flag=1;
               // x has one to three decimal places: 100–9999 or 10–999, divided by 10–1000.
               x1=PABCSystem.PABCSystem.Power(10d,(PABCSystem.PABCSystem.Random(3))+1);
               y1=PABCSystem.PABCSystem.Power(10d,PABCSystem.PABCSystem.Random(2)+1);
@@ -1674,7 +1674,7 @@ tri:
               // The product's text must be shorter than 10 characters. Tasks whose results are
               // long or carry float noise are redrawn.
               for (int i1=1   , loopto = j; i1<=loopto; i1++)
-                 if ((prim!=prim1.NullBasedArray[i1-1])&&(PABCSystem.PABCSystem.Length(z_zn)<10)) flag=1;
+                 if (!((prim!=prim1.NullBasedArray[i1-1])&&(PABCSystem.PABCSystem.Length(z_zn)<10))) flag=0;
              } while (!(flag==1));
 
              prim1.NullBasedArray[j-1]=PABCSystem.PABCSystem.ClipShortString(prim,80);
@@ -1826,7 +1826,7 @@ tri:
             {
              do
              {
-              flag=0;
+              flag=1;
               y1=PABCSystem.PABCSystem.Power(10d,PABCSystem.PABCSystem.Random(3)+1);
               // y is 10–1009 divided by 10–1000, so it has at most three decimals. This is the
               // quotient the pupil must find.
@@ -1847,7 +1847,7 @@ tri:
              // The dividend text is kept only if it has a comma and at most 10 characters, and the
              // answer text also stays within 10. Float noise in z2 is redrawn this way.
              for (int i1=1   , loopto = j; i1<=loopto; i1++)
-             if (((prim!=prim1.NullBasedArray[i1-1])&&(PABCSystem.PABCSystem.Length(z_zn)<=10)&&(PABCSystem.PABCSystem.Length(strz2)<=10)&&(PABCSystem.PABCSystem.Pos(",",strz2,1)!=0))) flag=1;
+             if (!(((prim!=prim1.NullBasedArray[i1-1])&&(PABCSystem.PABCSystem.Length(z_zn)<=10)&&(PABCSystem.PABCSystem.Length(strz2)<=10)&&(PABCSystem.PABCSystem.Pos(",",strz2,1)!=0)))) flag=0;
              } while (!(flag==1));
 
              prim1.NullBasedArray[j-1]=PABCSystem.PABCSystem.ClipShortString(prim,80);
