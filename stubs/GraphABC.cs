@@ -344,7 +344,7 @@ namespace GraphABC_implementation______
 		}
 		
 		/// <summary>The module's finalization: returns once the window has closed.</summary>
-		public static void ek() { global::GraphABC.GraphABC.closed.WaitOne(); }
+		public static void FinalizeModule() { global::GraphABC.GraphABC.closed.WaitOne(); }
 	}
 }
 

@@ -166,7 +166,7 @@ namespace PABCSystem_implementation______
 		public static void EnsureInitialized() {}
 		
 		/// <summary>The module's finalization: flushes standard output.</summary>
-		public static void ef() { System.Console.Out.Flush(); }
+		public static void FinalizeModule() { System.Console.Out.Flush(); }
 	}
 }
 

@@ -11,8 +11,8 @@ namespace mnojestva
             DecimalQuiz.Quiz.InitializeOnce();
             DecimalQuiz.Quiz.ResetGlobals();
             DecimalQuiz.Quiz.RunQuiz();
-            GraphABC_implementation______.GraphABC_implementation______.ek();
-            PABCSystem_implementation______.PABCSystem_implementation______.ef();
+            GraphABC_implementation______.GraphABC_implementation______.FinalizeModule();
+            PABCSystem_implementation______.PABCSystem_implementation______.FinalizeModule();
         }
     }
 }
