@@ -5,7 +5,7 @@ namespace RationalNumbers.Quiz
         public static char KeyChar;
         public static int InitialLimit;
         public static int InputState;
-        public static bool ExtraFlag;
+        public static bool Initialized;
         public static PABCSystem.Text DataFile;
         public static StringArrayOneBased tema;
         public static StringArrayOneBased prim1;

@@ -13,8 +13,8 @@ namespace RationalNumbers.Quiz
         /// </summary>
         public static void EnsureInitialized()
         {
-            if (ExtraFlag) return;
-            ExtraFlag = true;
+            if (Initialized) return;
+            Initialized = true;
             PABCSystem.PABCSystem.IsConsoleApplication = false;
             // The locale entries are added before the runtime modules initialize so that they read
             // the Russian settings; moving these lines below the calls would leave the defaults in

@@ -22,14 +22,14 @@ namespace DecimalQuiz
         public static int y;
         public static int z;
         public static int j;
-        public static int IndexK;
+        public static int TaskScore;
         public static int ii1;
         public static int key_old;
         public static int MenuSelection;
         public static int max;
         public static int sam;
         public static int t1;
-        public static int EscapeValue;
+        public static int TaskNumber;
         public static int SecondaryCode;
         public static int cluch;
         public static int nom_pr;
@@ -88,12 +88,12 @@ namespace DecimalQuiz
         public static int my { get { return MouseY; } set { MouseY = value; } }
         public static int men { get { return MenuSelection; } set { MenuSelection = value; } }
         public static int mmd { get { return MouseButtonMode; } set { MouseButtonMode = value; } }
-        public static int ii { get { return EscapeValue; } set { EscapeValue = value; } }
-        public static int k { get { return IndexK; } set { IndexK = value; } }
+        public static int ii { get { return TaskNumber; } set { TaskNumber = value; } }
+        public static int k { get { return TaskScore; } set { TaskScore = value; } }
         public static void oknogl() { InitWindow(); }
         public static void nul() { ClearAnswerArray(); }
         public static void rez(int n) { ShowResults(n); }
-        public static bool ErrorFlag;public static void MouseDown(int x1, int y1, int mb)
+        public static bool Initialized;public static void MouseDown(int x1, int y1, int mb)
 {
     MoveTo(x1,y1);
     MouseX = x1;
@@ -367,13 +367,13 @@ namespace DecimalQuiz
                 LastChar = Chr(249);
                 break;
 
-            // Escape sets EscapeValue to 100, puts a fixed non-empty value in the answer and fakes
-            // Enter, so the loop exits at once.
+            // Escape sets TaskNumber to 100, past the last task, puts a fixed non-empty value in the
+            // answer and fakes Enter, so the loop exits at once.
             case 27:
-                EscapeValue = 100;
+                TaskNumber = 100;
                 zn = "-1234567890000000";
                 LastChar = '\r';
-                IndexK = 0;
+                TaskScore = 0;
                 break;
         }
         // A short random sleep keeps the polling loop from spinning at full speed.

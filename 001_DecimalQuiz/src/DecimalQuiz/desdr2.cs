@@ -13,14 +13,14 @@ namespace DecimalQuiz
 	public partial class Quiz
 	{
 		/// <summary>
-		/// Runs its body only on the first call. ErrorFlag is set before the setup calls, so a
+		/// Runs its body only on the first call. Initialized is set before the setup calls, so a
 		/// nested or later call skips them and never adds the locale entries twice.
 		/// </summary>
 		public static void InitializeOnce()
 		{
-			if (!ErrorFlag)
+			if (!Initialized)
 			{
-				ErrorFlag = true;
+				Initialized = true;
 				global::PABCSystem.PABCSystem.IsConsoleApplication = false;
 				global::PABCSystem.PABCSystem.__CONFIG__.Add("locale", "ru");
 				global::PABCSystem.PABCSystem.__CONFIG__.Add("full_locale", "ru-RU");
