@@ -75,7 +75,7 @@ namespace QuizTests
                 Quiz.otm.NullBasedArray[run] = run == 14 ? 5 : 4;
             }
             Quiz.ch = 'a';
-            var average = Runtime.Run(() => { Quiz.rez(14); return Quiz.sum; });
+            var average = Runtime.Run(() => { Quiz.ShowResults(14); return Quiz.sum; });
             Runtime.WaitUntil(() => Quiz.ch == Runtime.Consumed);
             Quiz.Keypress('\r');
             Thread.Sleep(1000);
@@ -84,7 +84,7 @@ namespace QuizTests
             // 57 / 14 = 4.07, shown to one decimal.
             Assert.Equal(4.1, average.Result);
 
-            var none = Runtime.Run(() => { Quiz.rez(0); return Quiz.sum; });
+            var none = Runtime.Run(() => { Quiz.ShowResults(0); return Quiz.sum; });
             Runtime.WaitUntil(() => { Quiz.Keypress('\r'); return none.Wait(100); });
             Assert.Equal(0, none.Result);
         }

@@ -42,7 +42,7 @@ public static void RunQuiz()
   // ch is set to a code other than 13 so the menu loop does not exit immediately on a leftover
   // Enter.
   ch=(char)249;
-  oknogl();
+  InitWindow();
   GraphABC.GraphABC.SetBrushStyle(GraphABC.BrushStyleType.bsSolid);
   men=1;
   // menusl(13) draws the 13-item topic menu and returns the selected number. Items 1–11 are
@@ -150,9 +150,9 @@ public static void RunQuiz()
             tema.NullBasedArray[schet-1]=PABCSystem.PABCSystem.ClipShortString("Округление десятичных дробей",80);
             ch=(char)249;
 
-            oknogl();
+            InitWindow();
 
-            nul();
+            ClearAnswerArray();
             flag=0;
             j=1;
             ii=1;
@@ -620,7 +620,7 @@ public static void RunQuiz()
             // ch is reset so the Enter that submitted this answer does not submit the next one.
             ch=(char)249;
            }
-            oknogl();
+            InitWindow();
             GraphABC.GraphABC.SetBrushStyle(GraphABC.BrushStyleType.bsSolid);
             men=1;
             // menu_per(3) is the end-of-topic menu. Item 1 returns to the topic menu, item 2 shows
@@ -660,7 +660,7 @@ public static void RunQuiz()
              switch(t1)
              {
 	          case 1:{ break;}
-	          case 2:rez(schet);break;
+	          case 2:ShowResults(schet);break;
 	          // Jumps out of both loops to the closing screen. No further topic is run.
 	          case 3:goto case4;
              }
@@ -670,9 +670,9 @@ public static void RunQuiz()
             tema.NullBasedArray[schet-1]=PABCSystem.PABCSystem.ClipShortString("Сложение десятичных дробей",80);
             ch=(char)249;
 
-            oknogl();
+            InitWindow();
 
-            nul();
+            ClearAnswerArray();
             flag=0;
             j=1;
             ii=1;
@@ -814,7 +814,7 @@ one:
  // tri to pick the next kind. Topics 2 and 3 set sam to 0 and run their full 20 tasks.
  if (sam==1) goto tri;
            }
-            oknogl();
+            InitWindow();
             GraphABC.GraphABC.SetBrushStyle(GraphABC.BrushStyleType.bsSolid);
             men=1;
             t1=menu_per(3);
@@ -848,7 +848,7 @@ one:
              switch(t1)
              {
 	          case 1:{ break;}
-	          case 2:rez(schet);break;
+	          case 2:ShowResults(schet);break;
 	          case 3:goto case4;
              }
 
@@ -858,9 +858,9 @@ one:
             tema.NullBasedArray[schet-1]=PABCSystem.PABCSystem.ClipShortString("Вычитание десятичных дробей",80);
             ch=(char)249;
 
-            oknogl();
+            InitWindow();
 
-            nul();
+            ClearAnswerArray();
             flag=0;
             j=1;
             ii=1;
@@ -990,7 +990,7 @@ ch=(char)249;
  // as subtraction only.
  if (sam==1) goto tri;
            }
-            oknogl();
+            InitWindow();
             GraphABC.GraphABC.SetBrushStyle(GraphABC.BrushStyleType.bsSolid);
             men=1;
             t1=menu_per(3);
@@ -1025,7 +1025,7 @@ ch=(char)249;
              switch(t1)
              {
 	          case 1:{ break;}
-	          case 2:rez(schet);break;
+	          case 2:ShowResults(schet);break;
 	          case 3:goto case4;
              }
  break;
@@ -1035,9 +1035,9 @@ ch=(char)249;
             ch=(char)249;
 
 
-            oknogl();
+            InitWindow();
 
-            nul();
+            ClearAnswerArray();
             flag=0;
             j=1;
             ii=1;
@@ -1061,7 +1061,7 @@ tri:
 
             }
 
-            oknogl();
+            InitWindow();
             GraphABC.GraphABC.SetBrushStyle(GraphABC.BrushStyleType.bsSolid);
             men=1;
             t1=menu_per(3);
@@ -1098,7 +1098,7 @@ tri:
              switch(t1)
              {
 	          case 1:{ break;}
-	          case 2:rez(schet);break;
+	          case 2:ShowResults(schet);break;
 	          case 3:goto case4;
              }
              break;
@@ -1107,8 +1107,8 @@ tri:
             ch=(char)249;
 
 
-            oknogl();
-            nul();
+            InitWindow();
+            ClearAnswerArray();
             flag=0;
             j=1;
             ii=1;
@@ -1239,7 +1239,7 @@ tri:
 
            }
 
-            oknogl();
+            InitWindow();
             GraphABC.GraphABC.SetBrushStyle(GraphABC.BrushStyleType.bsSolid);
             men=1;
             t1=menu_per(3);
@@ -1274,7 +1274,7 @@ tri:
              switch(t1)
              {
 	          case 1:{ break;}
-	          case 2:rez(schet);break;
+	          case 2:ShowResults(schet);break;
 	          case 3:goto case4;
              }
             break;
@@ -1282,8 +1282,8 @@ tri:
             tema.NullBasedArray[schet-1]=PABCSystem.PABCSystem.ClipShortString("Деление на 10 и 0,1, 100 и 0,01 ...",80);
             ch=(char)249;
 
-            oknogl();
-            nul();
+            InitWindow();
+            ClearAnswerArray();
             flag=0;
             j=1;
             ii=1;
@@ -1409,7 +1409,7 @@ tri:
 
            }
 
-            oknogl();
+            InitWindow();
             GraphABC.GraphABC.SetBrushStyle(GraphABC.BrushStyleType.bsSolid);
             men=1;
             t1=menu_per(3);
@@ -1444,7 +1444,7 @@ tri:
              switch(t1)
              {
 	          case 1:{ break;}
-	          case 2:rez(schet);break;
+	          case 2:ShowResults(schet);break;
 	          case 3:goto case4;
              }
              break;
@@ -1453,8 +1453,8 @@ tri:
             ch=(char)249;
 
 
-            oknogl();
-            nul();
+            InitWindow();
+            ClearAnswerArray();
             flag=0;
             j=1;
             ii=1;
@@ -1602,7 +1602,7 @@ tri:
 
            }
 
-            oknogl();
+            InitWindow();
             GraphABC.GraphABC.SetBrushStyle(GraphABC.BrushStyleType.bsSolid);
             men=1;
             t1=menu_per(3);
@@ -1637,7 +1637,7 @@ tri:
              switch(t1)
              {
 	          case 1:{ break;}
-	          case 2:rez(schet);break;
+	          case 2:ShowResults(schet);break;
 	          case 3:goto case4;
              }
             break;
@@ -1645,9 +1645,9 @@ tri:
             tema.NullBasedArray[schet-1]=PABCSystem.PABCSystem.ClipShortString("Умножение десятичных дробей",80);
             ch=(char)249;
 
-            oknogl();
+            InitWindow();
 
-            nul();
+            ClearAnswerArray();
             flag=0;
             j=1;
             ii=1;
@@ -1774,7 +1774,7 @@ tri:
             ch=(char)249;
            }
 
-            oknogl();
+            InitWindow();
             GraphABC.GraphABC.SetBrushStyle(GraphABC.BrushStyleType.bsSolid);
             men=1;
             t1=menu_per(3);
@@ -1808,7 +1808,7 @@ tri:
              switch(t1)
              {
 	          case 1:{ break;}
-	          case 2:rez(schet);break;
+	          case 2:ShowResults(schet);break;
 	          case 3:goto case4;
              }
             break;
@@ -1816,9 +1816,9 @@ tri:
             tema.NullBasedArray[schet-1]=PABCSystem.PABCSystem.ClipShortString("Деление десятичных дробей на целое",80);
             ch=(char)249;
 
-            oknogl();
+            InitWindow();
 
-            nul();
+            ClearAnswerArray();
             flag=0;
             j=1;
             ii=1;
@@ -1949,7 +1949,7 @@ ch=(char)249;
 
            }
 
-            oknogl();
+            InitWindow();
             GraphABC.GraphABC.SetBrushStyle(GraphABC.BrushStyleType.bsSolid);
             men=1;
             t1=menu_per(3);
@@ -1984,7 +1984,7 @@ ch=(char)249;
              switch(t1)
              {
 	          case 1:{ break;}
-	          case 2:rez(schet);break;
+	          case 2:ShowResults(schet);break;
 	          case 3:goto case4;
              }
              break;
@@ -1992,9 +1992,9 @@ ch=(char)249;
             tema.NullBasedArray[schet-1]=PABCSystem.PABCSystem.ClipShortString("Деление десятичных дробей",80);
             ch=(char)249;
 
-            oknogl();
+            InitWindow();
 
-            nul();
+            ClearAnswerArray();
             flag=0;
             // Topics 10 and 11 count used task numbers in j starting from 0. j is raised only
             // after a number is accepted, so the duplicate check below compares against exactly
@@ -2298,7 +2298,7 @@ ch=(char)249;
 ch=(char)249;
            }
 
-            oknogl();
+            InitWindow();
             GraphABC.GraphABC.SetBrushStyle(GraphABC.BrushStyleType.bsSolid);
             men=1;
             t1=menu_per(3);
@@ -2332,7 +2332,7 @@ ch=(char)249;
              switch(t1)
              {
 	          case 1:{ break;}
-	          case 2:rez(schet);break;
+	          case 2:ShowResults(schet);break;
 	          case 3:goto case4;
              }
             break;
@@ -2340,8 +2340,8 @@ ch=(char)249;
             tema.NullBasedArray[schet-1]=PABCSystem.PABCSystem.ClipShortString("Все действия с десятичными дробями",80);
             ch=(char)249;
 
-            oknogl();
-            nul();
+            InitWindow();
+            ClearAnswerArray();
             flag=0;
             // As in topic 10, j starts at 0 and counts task numbers already used. There are 12
             // kinds for 12 tasks, so every kind appears once and the last draw can take only the
@@ -2669,7 +2669,7 @@ ch=(char)249;
 ch=(char)249;
            }
 
-            oknogl();
+            InitWindow();
             GraphABC.GraphABC.SetBrushStyle(GraphABC.BrushStyleType.bsSolid);
             men=1;
             t1=menu_per(3);
@@ -2703,19 +2703,19 @@ ch=(char)249;
              switch(t1)
              {
 	          case 1:{ break;}
-	          case 2:rez(schet);break;
+	          case 2:ShowResults(schet);break;
 	          case 3:goto case4;
              }
              break;
     // Item 12 shows results without starting a topic, and schet stays unchanged.
-    case 12:rez(schet);
+    case 12:ShowResults(schet);
              break;
     case 13:goto case4;
    }
  }
 
 // Shared exit point for item 13 and for item 3 of every finish menu.
-case4: oknogl();
+case4: InitWindow();
        GraphABC.GraphABC.Font().Color = Color.Red;
        GraphABC.GraphABC.Font().Style= GraphABC.FontStyleType.fsBold;
        GraphABC.GraphABC.Font().Size=70; 

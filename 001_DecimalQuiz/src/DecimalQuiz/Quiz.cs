@@ -90,9 +90,6 @@ namespace DecimalQuiz
         public static int mmd { get { return MouseButtonMode; } set { MouseButtonMode = value; } }
         public static int ii { get { return TaskNumber; } set { TaskNumber = value; } }
         public static int k { get { return TaskScore; } set { TaskScore = value; } }
-        public static void oknogl() { InitWindow(); }
-        public static void nul() { ClearAnswerArray(); }
-        public static void rez(int n) { ShowResults(n); }
         public static bool Initialized;public static void MouseDown(int x1, int y1, int mb)
 {
     MoveTo(x1,y1);
