@@ -50,7 +50,7 @@ public static void RunQuiz()
   t1=menusl(13);
  // The topic menu stays until Enter, code 13, sets ch. t1 holds the item highlighted at that
  // moment.
- while ((int)(ch)!=13)
+ while (ch!=13)
  {
   Thread.Sleep(100);
   // 40 and 38 are the down and up arrow key codes. The menu is redrawn to move the highlight.
@@ -626,7 +626,7 @@ public static void RunQuiz()
             // menu_per(3) is the end-of-topic menu. Item 1 returns to the topic menu, item 2 shows
             // results and then returns, and item 3 ends the program.
             t1=menu_per(3);
-             while ((int)(ch)!=13)
+             while (ch!=13)
              {
              Thread.Sleep(100);
              if ((key_old==40)||(key_old==38)) t1=menu_per(3);
@@ -818,7 +818,7 @@ one:
             GraphABC.GraphABC.SetBrushStyle(GraphABC.BrushStyleType.bsSolid);
             men=1;
             t1=menu_per(3);
-             while ((int)(ch)!=13)
+             while (ch!=13)
              {
              Thread.Sleep(100);
              if ((key_old==40)||(key_old==38)) t1=menu_per(3);
@@ -994,7 +994,7 @@ ch=(char)249;
             GraphABC.GraphABC.SetBrushStyle(GraphABC.BrushStyleType.bsSolid);
             men=1;
             t1=menu_per(3);
-             while ((int)(ch)!=13)
+             while (ch!=13)
              {
              Thread.Sleep(100);
              if ((key_old==40)||(key_old==38)) t1=menu_per(3);
@@ -1065,7 +1065,7 @@ tri:
             GraphABC.GraphABC.SetBrushStyle(GraphABC.BrushStyleType.bsSolid);
             men=1;
             t1=menu_per(3);
-             while ((int)(ch)!=13)
+             while (ch!=13)
              {
              Thread.Sleep(100);
              if ((key_old==40)||(key_old==38)) t1=menu_per(3);
@@ -1243,7 +1243,7 @@ tri:
             GraphABC.GraphABC.SetBrushStyle(GraphABC.BrushStyleType.bsSolid);
             men=1;
             t1=menu_per(3);
-             while ((int)(ch)!=13)
+             while (ch!=13)
              {
              Thread.Sleep(100);
              if ((key_old==40)||(key_old==38)) t1=menu_per(3);
@@ -1413,7 +1413,7 @@ tri:
             GraphABC.GraphABC.SetBrushStyle(GraphABC.BrushStyleType.bsSolid);
             men=1;
             t1=menu_per(3);
-             while ((int)(ch)!=13)
+             while (ch!=13)
              {
              Thread.Sleep(100);
              if ((key_old==40)||(key_old==38)) t1=menu_per(3);
@@ -1606,7 +1606,7 @@ tri:
             GraphABC.GraphABC.SetBrushStyle(GraphABC.BrushStyleType.bsSolid);
             men=1;
             t1=menu_per(3);
-             while ((int)(ch)!=13)
+             while (ch!=13)
              {
              Thread.Sleep(100);
              if ((key_old==40)||(key_old==38)) t1=menu_per(3);
@@ -1778,7 +1778,7 @@ tri:
             GraphABC.GraphABC.SetBrushStyle(GraphABC.BrushStyleType.bsSolid);
             men=1;
             t1=menu_per(3);
-             while ((int)(ch)!=13)
+             while (ch!=13)
              {
              Thread.Sleep(100);
              if ((key_old==40)||(key_old==38)) t1=menu_per(3);
@@ -1953,7 +1953,7 @@ ch=(char)249;
             GraphABC.GraphABC.SetBrushStyle(GraphABC.BrushStyleType.bsSolid);
             men=1;
             t1=menu_per(3);
-             while ((int)(ch)!=13)
+             while (ch!=13)
              {
              Thread.Sleep(100);
              if ((key_old==40)||(key_old==38)) t1=menu_per(3);
@@ -2302,7 +2302,7 @@ ch=(char)249;
             GraphABC.GraphABC.SetBrushStyle(GraphABC.BrushStyleType.bsSolid);
             men=1;
             t1=menu_per(3);
-             while ((int)(ch)!=13)
+             while (ch!=13)
              {
              Thread.Sleep(100);
              if ((key_old==40)||(key_old==38)) t1=menu_per(3);
@@ -2673,7 +2673,7 @@ ch=(char)249;
             GraphABC.GraphABC.SetBrushStyle(GraphABC.BrushStyleType.bsSolid);
             men=1;
             t1=menu_per(3);
-             while ((int)(ch)!=13)
+             while (ch!=13)
              {
              Thread.Sleep(100);
              if ((key_old==40)||(key_old==38)) t1=menu_per(3);

@@ -175,14 +175,10 @@ namespace DecimalQuiz
 }public static void ClearAnswerArray()
 {
     byte i;
-    // Clears 100 entries. A byte counter is enough because the bound stays below 255.
-    byte b = 100;
+    // Clears all 100 entries. A byte counter is enough because the bound stays below 255.
+    for (i = 1; i <= OneBasedStringArray.UpperIndex; i += 1)
     {
-        var _to31 = b;
-        for (i = 1; i <= _to31; i += 1)
-        {
-            prim1.NullBasedArray[i - 1] = ClipShortString("", 80);
-        }
+        prim1.NullBasedArray[i - 1] = ClipShortString("", 80);
     }
 }public static void InitWindow()
 {
