@@ -3,8 +3,8 @@ namespace RationalNumbers.Quiz
     public partial class GraphicalTextInput
     {
         public static char KeyChar;
-        public static int InitialLimit;
-        public static int InputState;
+        public static int TaskNumber;
+        public static int TaskScore;
         public static bool Initialized;
         public static PABCSystem.Text DataFile;
         public static StringArrayOneBased tema;

@@ -68,12 +68,12 @@ namespace RationalNumbers.Quiz {
 								}
 								case 27:
 								{
-									InitialLimit = 100;
+									TaskNumber = 100;
 									i = "-1234567890000000";
 									// Escape sets a fixed answer and forces Enter so the loop
 									// exits on the next check.
 									KeyChar = PABCSystem.PABCSystem.Chr(13);
-									InputState = 0;
+									TaskScore = 0;
 									break;
 								}
 							}
